@@ -1,0 +1,12 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Carries no logic of its own.
+/// </summary>
+public class CarIsSpecial : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	}
+}
