@@ -21,9 +21,8 @@ public class DailyRewardSystem : MonoBehaviour
         buttons[2].interactable = false;
         buttons[3].interactable = false;
         buttons[4].interactable = false;
-        // Ticks are 100 ns units, so 864000000000 ticks is one day (10,000,000 × 86,400), giving a
-        // day number in local time that changes at local midnight.
-        currentday = (int) (System.DateTime.Now.Ticks / 864000000000);
+        // Whole days of ticks give a day number in local time that changes at local midnight.
+        currentday = (int) (DateTime.Now.Ticks / TimeSpan.TicksPerDay);
 
         // If today's reward was already given, skip straight to hiding the panel.
         if (Database.Instance.DailyRewardGiven != currentday)

@@ -10,7 +10,7 @@ using Xunit;
 
 public class GameTests
 {
-    static readonly int today = (int) (DateTime.Now.Ticks / 864000000000);
+    static readonly int today = (int) (DateTime.Now.Ticks / TimeSpan.TicksPerDay);
 
     public GameTests()
     {
